@@ -1,0 +1,5 @@
+namespace DenkowDisp1
+{
+    // 変更通知のデリゲート
+    delegate void ModifiedListener();
+}
