@@ -427,6 +427,7 @@ namespace DenkowDisp1
             // 
             // tbBitmapName
             // 
+            this.tbBitmapName.Enabled = false;
             this.tbBitmapName.Location = new System.Drawing.Point(370, 280);
             this.tbBitmapName.Size = new System.Drawing.Size(150, 19);
             this.tbBitmapName.TabIndex = 26;
@@ -442,6 +443,7 @@ namespace DenkowDisp1
             // 
             // tbBitmapWidth
             // 
+            this.tbBitmapWidth.Enabled = false;
             this.tbBitmapWidth.Location = new System.Drawing.Point(370, 305);
             this.tbBitmapWidth.Size = new System.Drawing.Size(50, 19);
             this.tbBitmapWidth.TabIndex = 28;
@@ -457,6 +459,7 @@ namespace DenkowDisp1
             // 
             // tbBitmapHeight
             // 
+            this.tbBitmapHeight.Enabled = false;
             this.tbBitmapHeight.Location = new System.Drawing.Point(480, 305);
             this.tbBitmapHeight.Size = new System.Drawing.Size(50, 19);
             this.tbBitmapHeight.TabIndex = 30;
@@ -472,6 +475,7 @@ namespace DenkowDisp1
             // 
             // tbBitmapComment
             // 
+            this.tbBitmapComment.Enabled = false;
             this.tbBitmapComment.Location = new System.Drawing.Point(370, 330);
             this.tbBitmapComment.Size = new System.Drawing.Size(250, 19);
             this.tbBitmapComment.TabIndex = 32;
@@ -729,8 +733,7 @@ namespace DenkowDisp1
             // 
             // frmMain
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(640, 480);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.axDenkow41);

@@ -129,8 +129,8 @@ namespace DenkowDisp1
         // 保存する。失敗、またはキャンセルならfalse
         private bool save(bool bAskName)
         {
-            // 編集中の入力を反映させる
-            ValidateChildren();
+            // 編集中の入力を、フォーカスを外して反映させる
+            ActiveControl = null;
             if (bAskName || fileName == null)
             {
                 if (saveFileDialog1.ShowDialog() != DialogResult.OK) return false;
