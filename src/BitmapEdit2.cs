@@ -153,6 +153,8 @@ namespace DenkowDisp1
 
         private void tbName_Validating(object sender, CancelEventArgs e)
         {
+            // The form validates every box when it closes, also with no bitmap being edited.
+            if (item == null) return;
             string s = tbName.Text;
             string org = item.getName();
             if (!org.Equals(s))
@@ -177,11 +179,13 @@ namespace DenkowDisp1
 
         private void tbComment_Validating(object sender, CancelEventArgs e)
         {
+            if (item == null) return;
             item.setComment(tbComment.Text);
         }
 
         private void tbWidth_Validating(object sender, CancelEventArgs e)
         {
+            if (item == null) return;
             try
             {
                 int w = int.Parse(tbWidth.Text);
@@ -203,6 +207,7 @@ namespace DenkowDisp1
 
         private void tbHeight_Validating(object sender, CancelEventArgs e)
         {
+            if (item == null) return;
             try
             {
                 int h = int.Parse(tbHeight.Text);
