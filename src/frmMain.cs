@@ -131,14 +131,15 @@ namespace DenkowDisp1
         {
             // 編集中の入力を、フォーカスを外して反映させる
             ActiveControl = null;
-            if (bAskName || fileName == null)
+            string file = fileName;
+            if (bAskName || file == null)
             {
                 if (saveFileDialog1.ShowDialog() != DialogResult.OK) return false;
-                fileName = saveFileDialog1.FileName;
+                file = saveFileDialog1.FileName;
             }
             try
             {
-                saveFile(fileName);
+                saveFile(file);
                 return true;
             }
             catch (Exception ex)

@@ -46,7 +46,7 @@ namespace AxDenkow4Lib
         {
             uint length = message is DenkowBitmap ? ((DenkowBitmap)message).width : ((DenkowMessage)message).GetLength();
             Console.WriteLine("ShowMessage: {0} dots, scroll={1}, repeat={2}, async={3}", length, Scroll, Repeat, Async);
-            Console.Write(message.ToString() + Environment.NewLine);
+            Console.WriteLine(message);
             if (Async && Repeat != 0) setRunning(true);
         }
 
