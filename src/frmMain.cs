@@ -91,7 +91,13 @@ namespace DenkowDisp1
             fontTable.clear();
             bitmapList.clear();
             messages.clear();
-            fileName = null;
+            setDocument(null);
+        }
+
+        // 編集中のファイルを設定し、未保存の変更なしにする
+        private void setDocument(string file)
+        {
+            fileName = file;
             bModified = false;
             updateTitle();
         }
@@ -107,9 +113,7 @@ namespace DenkowDisp1
             root.AppendChild(messages.makeXmlElement(doc));
             doc.AppendChild(root);
             doc.Save(file);
-            fileName = file;
-            bModified = false;
-            updateTitle();
+            setDocument(file);
         }
 
         // ファイルを読み込む。メッセージはフォントとビットマップの後に読む
@@ -121,9 +125,7 @@ namespace DenkowDisp1
             fontTable.loadFromXml(root["fonts"]);
             bitmapList.loadFromXml(root["bitmaps"]);
             messages.loadFromXml(root["messages"]);
-            fileName = file;
-            bModified = false;
-            updateTitle();
+            setDocument(file);
         }
 
         // 保存する。失敗、またはキャンセルならfalse
