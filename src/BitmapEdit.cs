@@ -143,9 +143,9 @@ namespace DenkowDisp1
             if (bmEditing == null) return;
             // ドットの座標を求める
             c0 = e.X / px;
-            // A click in the unused strip gives 16 here, and GetPixel below then throws because
-            // the bitmap is only 16 wide.
+            // A click in the unused strip gives 16 here, past the 16-wide bitmap, and is ignored.
             r0 = e.Y / py;
+            if (c0 >= nCol || r0 >= nRow) return;
  
             // 元の色を保持しておく
             color0 = bmEditing.GetPixel(c0, r0);

@@ -275,7 +275,8 @@ namespace DenkowDisp1
 
             if (item == null)
             {
-                // bmEditing keeps the old bitmap, but the mouse handlers still act on it.
+                // With no bitmap, the mouse handlers do nothing.
+                bmEditing = null;
                 pbEdit.Image = null;
             }
             else

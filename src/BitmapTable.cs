@@ -219,9 +219,8 @@ namespace DenkowDisp1
             // 行と列
             int c = n % 10;
             int r = n / 10;
-            // Rows 0 to 9 only; negative n gives negative column and row, which this check rejects
-            // by row.
-            if (r < 0 || r > 9) return null;
+            // Rows 0 to 9 only; negative n, also -1 for no selection, gives a negative column.
+            if (n < 0 || r > 9) return null;
 
             // デンコービットマップを作成し、ビットの設定をする
             DenkowBitmap bit = new DenkowBitmap();

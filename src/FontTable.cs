@@ -123,7 +123,7 @@ namespace DenkowDisp1
             add_font("小", "ＭＳ ゴシック", 12, false, false, false);
             add_font("極小", "ＭＳ ゴシック", 8, false, false, false);
             add_font("明朝", "ＭＳ Ｐ明朝", 16, false, false, false);
-            add_font("太字", "ＭＳ ゴシック", 16, true, true, false);
+            add_font("太字", "ＭＳ ゴシック", 16, true, false, false);
             add_font("イタリック", "ＭＳ ゴシック", 16, false, true, false);
             add_font("縦", "ＭＳ ゴシック", 16, false, false, true);
         }

@@ -201,7 +201,7 @@ namespace DenkowDisp1
         private void cbMesNoSelectedChanged(object sender, EventArgs e)
         {
             // メッセージ番号が変わったら、それを選択する
-            if (selectedItem != null && selectedItem.Index != cbMesNo.SelectedIndex)
+            if (selectedItem == null || selectedItem.Index != cbMesNo.SelectedIndex)
             {
                 // Changing the list selection raises SelectedIndexChanged, which reloads the
                 // controls and resets the combo to the same index, so this does not loop.

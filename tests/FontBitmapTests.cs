@@ -18,6 +18,8 @@ namespace DenkowDisp1.Tests
                 ListView lv = UI.get<ListView>(f, "lvFont");
                 MessageMaker mm = UI.part<Messages>(f, "messages").getMessageMaker();
                 mm.setThrowError(true);
+                Denkow4Lib.DenkowFont bold = UI.part<FontTable>(f, "fontTable").getDenkowFont("太字");
+                Assert.Equal(new[] { true, false }, new[] { bold.Bold, bold.Italic });
 
                 UI.answering(DialogResult.OK, UI.get<Button>(f, "btnFontAdd").PerformClick);
                 UI.answering(DialogResult.OK, UI.get<Button>(f, "btnFontAdd").PerformClick);
@@ -83,6 +85,9 @@ namespace DenkowDisp1.Tests
                 Assert.Equal(new[] { true, true, false, true }, new[] { lit(bm, 0, 1), lit(bm, 1, 1), lit(bm, 3, 0), lit(bm, 4, 0) });
                 lv.Items[1].Selected = true;
                 Assert.True(lit((Bitmap)lv.SmallImageList.Images[lv.Items[0].ImageIndex], 1, 1));
+                lv.Items[1].Selected = false;
+                click(pb, MouseButtons.Left, 5, 5);
+                Assert.False(lit((Bitmap)lv.Items[1].Tag, 0, 0));
 
                 lv.Items[0].Selected = true;
                 TextBox width = UI.get<TextBox>(f, "tbBitmapWidth");
@@ -157,6 +162,12 @@ namespace DenkowDisp1.Tests
                 Assert.Equal(cell, UI.part<BitmapTable>(g, "bitmapTable").getDenkowBitmap(1).ToString());
                 Assert.StartsWith("#" + new string('.', 15) + "\n..#", cell.Replace("\r", ""));
                 Assert.DoesNotContain("#", UI.part<BitmapTable>(g, "bitmapTable").getDenkowBitmap(0).ToString());
+                Assert.Null(UI.part<BitmapTable>(g, "bitmapTable").getDenkowBitmap(-1));
+
+                // A 200-dot box leaves an unused strip at its right edge.
+                BitmapEdit wide = new BitmapEdit(new PictureBox { Size = new Size(200, 200) }, new PictureBox());
+                wide.edit(new Bitmap(16, 16), 0, null);
+                wide.mouseDown(at(MouseButtons.Left, 199, 5));
             }
             File.Delete(file);
         }
