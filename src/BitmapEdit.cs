@@ -96,7 +96,8 @@ namespace DenkowDisp1
         {
             Graphics g = Graphics.FromImage(bmEdit);
             // 背景を塗りつぶす
-            g.FillRectangle(new SolidBrush(cOff), 0, 0, width, height);
+            using (SolidBrush b = new SolidBrush(cOff))
+                g.FillRectangle(b, 0, 0, width, height);
 
             for (int t = 0; t < nRow; t++)
             {
@@ -107,13 +108,15 @@ namespace DenkowDisp1
                     drawPixel(g, l, t, c);
                  }
             }
+            g.Dispose();
             pbEdit.Invalidate();
         }
 
         // 倍率付き描画
         private void drawPixel(Graphics g,int col,int row,Color color)
         {
-            g.FillEllipse(new SolidBrush(color), px * col, py * row, px, py);
+            using (SolidBrush b = new SolidBrush(color))
+                g.FillEllipse(b, px * col, py * row, px, py);
         }
         // ドットを塗る
         public void bitmapSet(int c,int r,Color color)
@@ -128,6 +131,7 @@ namespace DenkowDisp1
             // 編集中ビットマップに登録
             Graphics g = Graphics.FromImage(bmEdit);
             drawPixel(g, c, r, color);
+            g.Dispose();
             pbEdit.Invalidate();
             pbPreview.Invalidate();
         }

@@ -336,11 +336,11 @@ namespace DenkowDisp1
         /// </summary>
         private void loadBitmap()
         {
-            // The Graphics object is not disposed.
             Graphics g = Graphics.FromImage(bmEdit);
             
             //黒背景
-            g.FillRectangle(new SolidBrush(cOff), 0, 0, width, height);
+            using (SolidBrush b = new SolidBrush(cOff))
+                g.FillRectangle(b, 0, 0, width, height);
 
             for (int r = 0; r < nRow; r++)
             {
@@ -350,6 +350,7 @@ namespace DenkowDisp1
                     drawPixel(g, c, r, color);
                 }
             }
+            g.Dispose();
 
             pbEdit.Invalidate();
         }
@@ -358,7 +359,8 @@ namespace DenkowDisp1
         {
 
             // Each dot is drawn as a circle filling its cell, which looks like an LED.
-            g.FillEllipse(new SolidBrush(color), nScale * col, nScale * row, nScale, nScale);
+            using (SolidBrush b = new SolidBrush(color))
+                g.FillEllipse(b, nScale * col, nScale * row, nScale, nScale);
             pbEdit.Invalidate();
         }
 
@@ -377,6 +379,7 @@ namespace DenkowDisp1
 
                 Graphics g = Graphics.FromImage(bmEdit);
                 drawPixel(g, c, r, color);
+                g.Dispose();
             }
         }
 

@@ -61,7 +61,8 @@ namespace DenkowDisp1
                 g.CompositingMode = CompositingMode.SourceOver;
                 // SourceOver is set so the half-transparent selection colour blends over the cell,
                 // then the previous mode is put back.
-                g.FillRectangle(new SolidBrush(cSelected), getSelectedRectangle());
+                using (SolidBrush b = new SolidBrush(cSelected))
+                    g.FillRectangle(b, getSelectedRectangle());
                 g.CompositingMode = cm;
             }
         }
@@ -107,6 +108,7 @@ namespace DenkowDisp1
                 if (t == height) t--;
                 g.DrawLine(p, 0, t, width, t);
             }
+            p.Dispose();
         }
 
         // マウスクリックの底辺を行う
@@ -169,6 +171,7 @@ namespace DenkowDisp1
                 // ビットマップを取り出す
                 g.DrawImage(bmBuffer, new Rectangle(0, 0, size, size),
                     getSelectedRectangle(), GraphicsUnit.Pixel);
+                g.Dispose();
                 return bm;
             }
             else
@@ -186,6 +189,7 @@ namespace DenkowDisp1
             int size = bitmapSize;
             Graphics g = Graphics.FromImage(bmBuffer);
             g.DrawImage(bm, c * size, r * size);
+            g.Dispose();
             // 変化した場合を通知
             pbBitmap.Invalidate();
         }
@@ -198,6 +202,8 @@ namespace DenkowDisp1
             // The file is drawn over the existing buffer at the origin, so a smaller file leaves
             // the rest unchanged.
             g.DrawImage(bm, 0, 0);
+            bm.Dispose();
+            g.Dispose();
             bCellSelected = false;
             pbBitmap.Invalidate();
             // Clearing the editor drops the old cell without saving it back over the newly loaded

@@ -23,12 +23,14 @@ namespace DenkowDisp1
         {
             InternalError ie = new InternalError(ex, "内部エラーが発生しました");
             ie.ShowDialog();
+            ie.Dispose();
         }
 
         public static void show(Exception ex, String sTitle)
         {
             InternalError ie = new InternalError(ex, sTitle);
             ie.ShowDialog();
+            ie.Dispose();
         }
 
         private void InternalError_Load(object sender, EventArgs e)
