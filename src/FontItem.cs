@@ -57,7 +57,7 @@ namespace DenkowDisp1
 
         public void setFontSize(float size)
         {
-            SubItems[2].Text = Math.Floor(size + 0.5).ToString();
+            SubItems[2].Text = size.ToString();
         }
 
         public bool getBold()
