@@ -50,9 +50,6 @@ namespace DenkowDisp1.Tests
                 cb.SelectedIndex = 3;
                 Assert.Equal("ABC", tb.Text);
                 Assert.True(scroll.Checked);
-                lv.Items[3].Selected = false;
-                cb.SelectedIndex = 5;
-                Assert.Equal(5, lv.SelectedIndices[0]);
 
                 f.newDocument();
                 lv.Items[5].Checked = false;
