@@ -164,7 +164,7 @@ namespace DenkowDisp1.Tests
                 Assert.DoesNotContain("#", UI.part<BitmapTable>(g, "bitmapTable").getDenkowBitmap(0).ToString());
                 Assert.Null(UI.part<BitmapTable>(g, "bitmapTable").getDenkowBitmap(-1));
 
-                // A 200-dot box leaves an unused strip at its right edge.
+                // A 200-pixel box leaves an unused strip at its right edge.
                 BitmapEdit wide = new BitmapEdit(new PictureBox { Size = new Size(200, 200) }, new PictureBox());
                 wide.edit(new Bitmap(16, 16), 0, null);
                 wide.mouseDown(at(MouseButtons.Left, 199, 5));
