@@ -62,7 +62,7 @@ namespace DenkowDisp1
             if (HomePageUrl == null) btnHomePage.Enabled = false;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -52,7 +52,7 @@ namespace DenkowDisp1
             this.btnOk.TabIndex = 1;
             this.btnOk.Text = "閉じる";
             this.btnOk.UseVisualStyleBackColor = true;
-            this.btnOk.Click += new System.EventHandler(this.button1_Click);
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // lblOcxVersion
             // 

@@ -23,7 +23,7 @@ namespace DenkowDisp1
             tbFirmVer.Text = cDenkow.FirmwareVersion;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             this.Close();
         }
