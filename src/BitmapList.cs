@@ -10,8 +10,6 @@ namespace DenkowDisp1
 {
     class BitmapList
     {
-        public delegate void ModifiedListener();
-
         private ListView lvBitmap;
         private BitmapEdit2 editor = null;
         private RadioButton rbBigIcon;

@@ -40,7 +40,7 @@ namespace DenkowDisp1
 
             // ビットマップ
             bitmapList = new BitmapList(lvBitmap);
-            bitmapList.Modified = new BitmapList.ModifiedListener(modified);
+            bitmapList.Modified = new ModifiedListener(modified);
             bitmapList.setViewButtons(rbBigIcon, rbSmallIcon, rbList, rbDetail);
             bitmapEdit2 = new BitmapEdit2(pbBitmapEdit);
             bitmapEdit2.setNameTextBox(tbBitmapName);
