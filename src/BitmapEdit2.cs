@@ -292,7 +292,7 @@ namespace DenkowDisp1
                 bmEdit = new Bitmap(width, height);
 
                 //画面表示用PictureBoxに編集用オブジェクトを設定
-                pbEdit.Image = (Image)bmEdit;
+                pbEdit.Image = bmEdit;
 
                 //選択ビットマップを編集用オブジェクトにロードする
                 pbEdit.Size = new Size(width, height);
@@ -434,7 +434,7 @@ namespace DenkowDisp1
             bmEdit = new Bitmap(width, height);
 
             //画面表示用PictureBoxに編集用オブジェクトを設定
-            pbEdit.Image = (Image)bmEdit;
+            pbEdit.Image = bmEdit;
 
             //選択ビットマップを編集用オブジェクトにロードする
             pbEdit.Size = new Size(width, height);

@@ -82,10 +82,10 @@ namespace DenkowDisp1
         {
             if (bCellSelected)
             {
-                int size = bitmapSize;
                 // Cells are exactly 16 screen pixels because the buffer is drawn unscaled at the
                 // origin.
-                return new Rectangle(selectedCell.X * size, selectedCell.Y * size, size, size);
+                return new Rectangle(selectedCell.X * bitmapSize, selectedCell.Y * bitmapSize,
+                    bitmapSize, bitmapSize);
             }
             else
             {
@@ -164,12 +164,11 @@ namespace DenkowDisp1
         {
             if (bCellSelected)
             {
-                int size = bitmapSize;
                 // 保存用バッファを用意する
-                Bitmap bm = new Bitmap(bmBuffer, size, size);
+                Bitmap bm = new Bitmap(bmBuffer, bitmapSize, bitmapSize);
                 Graphics g = Graphics.FromImage(bm);
                 // ビットマップを取り出す
-                g.DrawImage(bmBuffer, new Rectangle(0, 0, size, size),
+                g.DrawImage(bmBuffer, new Rectangle(0, 0, bitmapSize, bitmapSize),
                     getSelectedRectangle(), GraphicsUnit.Pixel);
                 g.Dispose();
                 return bm;
@@ -186,9 +185,8 @@ namespace DenkowDisp1
             // Inverse of getSelectedBitmapNo: code 23 is row 2, column 3, drawn at (48, 32).
             int c = code % 10;
             int r = code / 10;
-            int size = bitmapSize;
             Graphics g = Graphics.FromImage(bmBuffer);
-            g.DrawImage(bm, c * size, r * size);
+            g.DrawImage(bm, c * bitmapSize, r * bitmapSize);
             g.Dispose();
             // 変化した場合を通知
             pbBitmap.Invalidate();
@@ -230,8 +228,8 @@ namespace DenkowDisp1
 
             // デンコービットマップを作成し、ビットの設定をする
             DenkowBitmap bit = new DenkowBitmap();
-            bit.width = (ushort)bitmapSize;
-            bit.height = (ushort)bitmapSize;
+            bit.width = bitmapSize;
+            bit.height = bitmapSize;
             int left = c * bitmapSize;
             int top = r * bitmapSize;
             for (int t = 0; t < bitmapSize; t++)

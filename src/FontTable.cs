@@ -81,8 +81,7 @@ namespace DenkowDisp1
 
 
                 // Gives a unique id so lookups by name stay unambiguous.
-                String tmp_name = makeNewFontName("新しいフォント");
-                fi.setId(tmp_name);
+                fi.setId(makeNewFontName("新しいフォント"));
 
                 //選択された位置があれば、その位置に追加
                 if (lvFont.SelectedIndices.Count > 0)

@@ -276,7 +276,7 @@ namespace DenkowDisp1
             XmlElement elMes = doc.CreateElement("messages");
 
             if (selectedItem != null)
-                elMes.SetAttribute("selected", ((int)(selectedItem.Index)).ToString());
+                elMes.SetAttribute("selected", selectedItem.Index.ToString());
 
             foreach (ListViewItem a in lvMessages.Items)
             {
