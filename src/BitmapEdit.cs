@@ -216,9 +216,9 @@ namespace DenkowDisp1
                 pbPreview.Image = null;
             }
             // 編集用ビットマップをクリアする
-            Graphics a = Graphics.FromImage(bmEdit);
+            Graphics g = Graphics.FromImage(bmEdit);
             // Grey marks that no bitmap is being edited, as opposed to black for an empty dot.
-            a.FillRectangle(new SolidBrush(cNoEdit), 0, 0, width, height);
+            g.FillRectangle(new SolidBrush(cNoEdit), 0, 0, width, height);
             pbEdit.Invalidate();
             pbPreview.Invalidate();
         }

@@ -115,7 +115,7 @@ namespace DenkowDisp1
         internal void click(MouseEventArgs e)
         {
             // 選択
-            selectCelByPos(e.X, e.Y);
+            selectCellByPos(e.X, e.Y);
 
             // 編集中のビットマップ
             Bitmap bm = getSelectedBitmap();
@@ -150,7 +150,7 @@ namespace DenkowDisp1
         private int getBitmapRow(int y) { return y / bitmapSize; }
 
         // (x,y)から選択する
-        public void selectCelByPos(int x, int y)
+        public void selectCellByPos(int x, int y)
         {
             selectedCell = new Point(getBitmapColumn(x), getBitmapRow(y));
             bCellSelected = true;

@@ -42,8 +42,8 @@ namespace DenkowDisp1
                     // Only the red channel is tested, so a pixel with any red (R from 1 to 255) is
                     // set and one with R of 0 is cleared, whatever its green and blue; pure green
                     // (0,255,0) ends up cleared.
-                    bool bSetorReset = c.R <= 0;
-                    if (!bSetorReset)
+                    bool bReset = c.R <= 0;
+                    if (!bReset)
                         denkowBitmap.Pset(x, y);
                     else
                         denkowBitmap.Preset(x, y);

@@ -129,8 +129,8 @@ namespace DenkowDisp1
 
         private void add_font(string id, string fontName, float fontSize, bool bBold, bool bItalic, bool bVertical)
         {
-            FontItem pi = new FontItem(id, fontName, fontSize, bBold, bItalic, bVertical);
-            lvFont.Items.Add(pi);
+            FontItem fi = new FontItem(id, fontName, fontSize, bBold, bItalic, bVertical);
+            lvFont.Items.Add(fi);
         }
 
         public XmlElement makeXmlElement(XmlDocument doc)
