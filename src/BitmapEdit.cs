@@ -57,10 +57,10 @@ namespace DenkowDisp1
             height = pb.Height;
 
             // ビットマップの大きさ
-            px = width / nRow;
+            px = width / nCol;
             // Dot size is the box size divided by 16 with integer division, so a 200-pixel box
             // gives 12-pixel dots and leaves an 8-pixel strip unused.
-            py = height / nCol;
+            py = height / nRow;
 
             // 必要なビットマップ
             bmEdit = new Bitmap(width, height);
