@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using DenkowDisp1;
 using Denkow4Lib;
 
 namespace DenkowDisp1
